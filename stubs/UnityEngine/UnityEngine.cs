@@ -36,8 +36,7 @@ namespace UnityEngine
         /// </summary>
         public T AddComponent<T>() where T : Component, new()
         {
-            T component = new T { name = name };
-            component.gameObject = this;
+            T component = new T { gameObject = this };
             foreach (FieldInfo field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
                 if (field.FieldType.IsGenericType && field.FieldType.GetGenericTypeDefinition() == typeof(List<>))
                     field.SetValue(component, Activator.CreateInstance(field.FieldType));
