@@ -14,12 +14,12 @@ public class AnimationManager : MonoBehaviour
 
     public void IdleOnUpPosition()
     {
-        questionContainerAnimator.Play(anim_idleUp.name.ToString());
+        questionContainerAnimator.Play(anim_idleUp.name);
     }
 
     public void IdleOnDownPosition()
     {
-        questionContainerAnimator.Play(anim_idleDown.name.ToString());
+        questionContainerAnimator.Play(anim_idleDown.name);
     }
 
     public void SlideQuestionContainerUp()
