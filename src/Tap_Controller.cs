@@ -83,10 +83,9 @@ public class Tap_Controller : MonoBehaviour
             go_Question.SetActive(true);
 
             countdownMax -= Time.deltaTime;
-            countdownMaxDisplay = countdownMax;
             // Rounded for display only: 9.6 seconds left shows "10", and the last moments show
             // "0". The first question later replaces this text.
-            countdownMaxDisplay = Mathf.Round(countdownMaxDisplay);
+            countdownMaxDisplay = Mathf.Round(countdownMax);
 
             txt_Question1.text = countdownMaxDisplay.ToString();
 
